@@ -75,6 +75,38 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.logic.workinghours
         }
 
         /// <summary>
+        /// WEBSERVICE_RESULT（エラー結果、返却値なし）
+        /// </summary>
+        public void WriteWebServiceResult(EnumMethodType methodType, String methodName, String serverInfo)
+        {
+            WriteWebServiceResult(methodType, methodName, serverInfo, null, null, null);
+        }
+
+        /// <summary>
+        /// WEBSERVICE_RESULT（返却値の補足情報なし）
+        /// </summary>
+        public void WriteWebServiceResult(EnumMethodType methodType, String methodName, String serverInfo, String errorCode, object methodResult)
+        {
+            WriteWebServiceResult(methodType, methodName, serverInfo, errorCode, methodResult, null);
+        }
+
+        /// <summary>
+        /// FUNC_FINISH（エラー結果なし）
+        /// </summary>
+        public void WriteFuncFinish(EnumMethodType methodType, String methodName)
+        {
+            WorkingLogger.WriteFuncFinish(ClassName, methodType, methodName);
+        }
+
+        /// <summary>
+        /// FUNC_FINISH（エラー結果なし、返却値あり）
+        /// </summary>
+        public void WriteFuncFinish(EnumMethodType methodType, String methodName, Object result)
+        {
+            WorkingLogger.WriteFuncFinish(ClassName, methodType, methodName, null, result);
+        }
+
+        /// <summary>
         /// FUNC_FINISH
         /// </summary>
         public void WriteFuncFinish(EnumMethodType methodType, String methodName, String errorCode)

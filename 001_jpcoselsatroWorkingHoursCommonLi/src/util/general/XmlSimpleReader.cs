@@ -117,7 +117,7 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.general
                 // Each segment of the pattern is matched one level at a time, starting from the
                 // parent.
                 String[] patterns = pattern.Split('/');
-                if (StringUtil.IsEmpty(patterns))
+                if (!StringUtil.IsEmpty(patterns))
                 {
                     List<XmlElement> children = ReadChildElement(parent, patterns[0]);
                     foreach (XmlElement child in children)

@@ -70,7 +70,7 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.workinghours
         public void WriteWebServiceCall(string className, EnumMethodType methodType, string methodName, string serverInfo, params object[] args)
         {
             // Ｄｔｏ作成
-            IcLogDto dtoTmp = CreateFuncLogDto(className, methodType, EnumLogLevel.TRACE, methodName, true, (object)args);
+            IcLogDto dtoTmp = CreateFuncLogDto(className, methodType, EnumLogLevel.TRACE, methodName, true, null, args);
 
             // The copy keeps every base field, so this is equivalent to filling the client DTO
             // directly.
@@ -78,6 +78,20 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.workinghours
             dto.ServerInfo = serverInfo;
 
             logger.WriteCsvFormatLog(dto.LogLevel, dto.ToList());
+        }
+
+        /// <summary>
+        /// 処理終了時、メソッド終了のログを出力する。
+        /// <para>
+        /// （エラー結果：なし、実行結果：なし、実行結果補足情報：なし）
+        /// </para>
+        /// </summary>
+        /// <param name="className">クラス名</param>
+        /// <param name="methodType">メソッド分類</param>
+        /// <param name="methodName">メソッド名</param>
+        public void WriteFuncFinish(string className, EnumMethodType methodType, string methodName)
+        {
+            WriteFuncFinish(className, methodType, methodName, null);
         }
 
         /// <summary>

@@ -48,6 +48,51 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.view.workinghours
         /// </summary>
         /// <param name="methodType">メソッド分類</param>
         /// <param name="methodName">メソッド名</param>
+        public void WriteFuncFinish(EnumMethodType methodType, string methodName)
+        {
+            WorkingLogger.WriteFuncFinish(ClassName, methodType, methodName);
+        }
+
+        /// <summary>
+        /// 処理終了時、メソッド終了のログを出力する。
+        /// </summary>
+        /// <param name="methodType">メソッド分類</param>
+        /// <param name="methodName">メソッド名</param>
+        /// <param name="result">処理結果</param>
+        public void WriteFuncFinish(EnumMethodType methodType, string methodName, object result)
+        {
+            WorkingLogger.WriteFuncFinish(ClassName, methodType, methodName, null, result);
+        }
+
+        /// <summary>
+        /// 処理終了時、Webサービス呼出し結果のログを出力する。
+        /// </summary>
+        /// <param name="methodType">メソッド分類</param>
+        /// <param name="methodName">メソッド名</param>
+        /// <param name="serverInfo">Webサービス情報</param>
+        public void WriteWebServiceResult(EnumMethodType methodType, string methodName, string serverInfo)
+        {
+            WriteWebServiceResult(methodType, methodName, serverInfo, null, null, null);
+        }
+
+        /// <summary>
+        /// 処理終了時、Webサービス呼出し結果のログを出力する。
+        /// </summary>
+        /// <param name="methodType">メソッド分類</param>
+        /// <param name="methodName">メソッド名</param>
+        /// <param name="serverInfo">Webサービス情報</param>
+        /// <param name="errorCode">エラー結果</param>
+        /// <param name="methodResult">返却値</param>
+        public void WriteWebServiceResult(EnumMethodType methodType, string methodName, string serverInfo, string errorCode, object methodResult)
+        {
+            WriteWebServiceResult(methodType, methodName, serverInfo, errorCode, methodResult, null);
+        }
+
+        /// <summary>
+        /// 処理終了時、メソッド終了のログを出力する。
+        /// </summary>
+        /// <param name="methodType">メソッド分類</param>
+        /// <param name="methodName">メソッド名</param>
         /// <param name="errorCode">エラー結果</param>
         public void WriteFuncFinish(EnumMethodType methodType, string methodName, string errorCode)
         {
