@@ -52,6 +52,15 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
         public const int ERR_UNKNOWN = 999;     // サーバエラー
 
         /// <summary>
+        /// 画面から参照するエラーコード
+        /// </summary>
+        public static class Code
+        {
+            /// <summary>リーダーの初期化失敗</summary>
+            public const WhErrorCode EXC20202 = WhErrorCode.ERR_READER_INITIALIZE;
+        }
+
+        /// <summary>
         /// All three error properties read and write this one message object instead of fields on
         /// the exception.
         /// </summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using jp.co.selsatro.WorkingHours.CommonLib.util.general;
 
 namespace jp.co.selsatro.WorkingHours.Client.ClientLib.Validator
 {

@@ -103,8 +103,21 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib.Validator
             Control target = FindControl(control);
             if (target == null) { return; }
 
-            // Clears any error shown for the control.
-            errorProvider.SetError(target, "");
+            // The first failing rule of the field gives the message; the custom check runs only
+            // when every rule passes.
+            string message = null;
+            Field field = ruleForm.GetFieldById(target.Name);
+            if (field != null)
+            {
+                Rule failed = field.Rules.Find(r => !r.Validate(target.Text));
+                message = (failed != null) ? failed.GetResultMessage() : null;
+            }
+            if (message == null && controls[target] != null)
+            {
+                message = controls[target](target);
+            }
+            errorProvider.SetError(target, message ?? "");
+            ValidateFinihed?.Invoke(target, errorProvider, !string.IsNullOrEmpty(message));
         }
 
         /// <summary>
