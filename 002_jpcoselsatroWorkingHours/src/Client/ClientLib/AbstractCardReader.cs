@@ -1,4 +1,6 @@
 using jp.co.selsatro.WorkingHours.CommonLib.logic.workinghours;
+using System;
+using System.Threading;
 
 namespace jp.co.selsatro.WorkingHours.Client.ClientLib
 {
@@ -40,6 +42,26 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
 
         /// <summary>リーダー無しか</summary>
         public abstract bool IsNull();
+
+        /// <summary>
+        /// カードが読めるか待ち時間が過ぎるまで読み取りを繰り返し、読めたIDを IcId に設定する。
+        /// </summary>
+        /// <param name="waitMilliSecond">待ち時間</param>
+        /// <param name="readId">1回の読み取り（カードが無い場合は null）</param>
+        protected string PollCard(int waitMilliSecond, Func<string> readId)
+        {
+            IcId = null;
+            DateTime end = DateTime.Now.AddMilliseconds(waitMilliSecond);
+            while (true)
+            {
+                IcId = readId();
+                if (IcId != null || DateTime.Now >= end)
+                {
+                    return IcId;
+                }
+                Thread.Sleep(100);
+            }
+        }
 
         /// <summary>
         /// キューに溜まった打刻を送信する（送信間隔が過ぎている場合）。

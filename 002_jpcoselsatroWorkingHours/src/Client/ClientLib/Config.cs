@@ -245,7 +245,13 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
         /// </summary>
         public AbstractCardReader GetReader()
         {
-            return new NullCardReader();
+            switch (KindOfReadDevice)
+            {
+                case DEVICE_FELICA: return new FelicaCardReader();
+                case DEVICE_ICODE: return new ICODECardReader();
+                case DEVICE_MIFARE: return new MiFareCardReader();
+                default: return new NullCardReader();
+            }
         }
 
         /// <summary>ファイルが存在するか</summary>
