@@ -745,7 +745,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
                 Validator.Init("validation-rule-admin.xml");                
 
                 // 多重起動防止
-                System.Threading.Mutex mutex = new System.Threading.Mutex(false,
+                ProcessMutex mutex = new ProcessMutex(
                                                System.Windows.Forms.Application.ProductName);
                 // WaitOne(0, false) does not wait. It returns false at once when another process
                 // already holds the mutex named after the product. That is how a second launch is
@@ -1386,19 +1386,8 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
             string methodName = MethodBase.GetCurrentMethod().Name;
             WriteFuncEntry(EnumMethodType.Private, methodName);
 
-            string result = "";
-
-            // A ClickOnce install shows the deployment version, for example 1.2.3.4. Otherwise the
-            // assembly's ProductVersion is shown.
-            if (ApplicationDeployment.IsNetworkDeployed)
-            {
-                Version ver = ApplicationDeployment.CurrentDeployment.CurrentVersion;
-                result = string.Format("{0}.{1}.{2}.{3}", ver.Major, ver.Minor, ver.Build, ver.Revision);
-            }
-            else
-            {
-                result = Application.ProductVersion;
-            }
+            // The assembly's ProductVersion is shown (ClickOnce deployment does not exist here).
+            string result = Application.ProductVersion;
 
             WriteFuncFinish(EnumMethodType.Private, methodName, null, result);
             return result;

@@ -3,11 +3,137 @@ using System;
 using System.Windows.Forms;
 using jp.co.selsatro.BasicService;
 using jp.co.selsatro.WorkingHours.Client.ClientLib;
+using jp.co.selsatro.WorkingHours.Client.ClientLib.Observer;
+using jp.co.selsatro.WorkingHours.Client.ClientLib.Validator;
+using System.Collections.Generic;
 
 namespace jp.co.selsatro.WorkingHours.Client.ClientApp
 {
     public partial class ConfigForm : Form
     {
+        /// <summary>
+        /// 画像ファイルサイズ超過のメッセージ（{0}:項目, {1}:上限KB）
+        /// </summary>
+        private static readonly string FILE_SIZE_ERROR_MESSATE = "{0}の画像ファイルが{1}KBを超えています。";
+
+        /// <summary>
+        /// 送信周期の選択肢（分、0は即時送信）
+        /// </summary>
+        private static readonly KeyValuePair<int, string>[] SEND_CYCLES =
+        {
+            new KeyValuePair<int, string>(0, "即時"), new KeyValuePair<int, string>(5, "5分"),
+            new KeyValuePair<int, string>(10, "10分"), new KeyValuePair<int, string>(30, "30分"),
+            new KeyValuePair<int, string>(60, "60分"),
+        };
+
+        /// <summary>共通設定情報</summary>
+        private Config conf;
+
+        /// <summary>入力チェック</summary>
+        private Validator validator;
+
+        /// <summary>入力値の変更監視</summary>
+        private ControlObserver observer;
+
+        /// <summary>プレビュー画面</summary>
+        private PreviewForm previewForm;
+
+        /// <summary>素材の表示モード</summary>
+        private ImageModeType imageMode = ImageModeType.PICTURE;
+
+        /// <summary>
+        /// 設定画面を保存済みの設定で開く。
+        /// </summary>
+        public ConfigForm()
+        {
+            InitializeComponent();
+            conf = Config.Instance();
+
+            titleImageTextBox.Text = conf.TitleImagePath;
+            titleSoundTextBox.Text = conf.TitleSoundPath;
+            waitingImageTextBox.Text = conf.WaitingImagePath;
+            waitingSoundTextBox.Text = conf.WaitingSoundPath;
+            titleImageEveningTextBox.Text = conf.TitleImageEveningPath;
+            titleSoundEveningTextBox.Text = conf.TitleSoundEveningPath;
+            waitingImageEveningTextBox.Text = conf.WaitingImageEveningPath;
+            waitingSoundEveningTextBox.Text = conf.WaitingSoundEveningPath;
+            titleOtherImageTextBox.Text = conf.TitleOtherImagePath;
+            titleOtherSoundTextBox.Text = conf.TitleOtherSoundPath;
+            waitingOtherImageTextBox.Text = conf.WaitingOtherImagePath;
+            waitingOtherSoundTextBox.Text = conf.WaitingOtherSoundPath;
+            serviceMailSuccessImageTextBox.Text = conf.ServiceMailSuccessImagePath;
+            serviceMailSuccessSoundTextBox.Text = conf.ServiceMailSuccessSoundPath;
+            serviceMailFailureImageTextBox.Text = conf.ServiceMailFailureImagePath;
+            serviceMailFailureSoundTextBox.Text = conf.ServiceMailFailureSoundPath;
+            serviceMailSuccessImageEveningTextBox.Text = conf.ServiceMailSuccessImageEveningPath;
+            serviceMailSuccessSoundEveningTextBox.Text = conf.ServiceMailSuccessSoundEveningPath;
+            serviceMailFailureImageEveningTextBox.Text = conf.ServiceMailFailureImageEveningPath;
+            serviceMailFailureSoundEveningTextBox.Text = conf.ServiceMailFailureSoundEveningPath;
+            serviceMailSuccessOtherImagePathTextBox.Text = conf.ServiceMailSuccessOtherImagePath;
+            serviceMailSuccessOtherSoundPathTextBox.Text = conf.ServiceMailSuccessOtherSoundPath;
+            serviceMailFailureOtherImagePathTextBox.Text = conf.ServiceMailFailureOtherImagePath;
+            serviceMailFailureOtherSoundPathTextBox.Text = conf.ServiceMailFailureOtherSoundPath;
+            errorOfUnregistImageTextBox.Text = conf.ErrorOfUnregistCardImagePath;
+            errorOfUnregistSoundTextBox.Text = conf.ErrorOfUnregistCardSoundPath;
+            errorOfInitializeImageTextBox.Text = conf.ErrorOfInitializeImagePath;
+            errorOfInitializeSoundTextBox.Text = conf.ErrorOfInitializeSoundPath;
+            screenSizeXTextBox.Text = conf.ScreenSizeX;
+            screenSizeYTextBox.Text = conf.ScreenSizeY;
+            checkBox_Maximum.Checked = conf.ScreenMaximum;
+            comboBoxFormDesign.SelectedIndex = conf.FormDesign;
+            comboBoxFormDesign_SelectedIndexChanged(comboBoxFormDesign, EventArgs.Empty);
+            Punch00_focusTextBox.Text = conf.Punch00_focus;
+            Punch01_focusTextBox.Text = conf.Punch01_focus;
+            Forward00_focusTextBox.Text = conf.Forward00_focus;
+            Forward01_focusTextBox.Text = conf.Forward01_focus;
+            SendCycleComboBox.DataSource = SEND_CYCLES;
+            SendCycleComboBox.DisplayMember = "Value";
+            SendCycleComboBox.ValueMember = "Key";
+            SendCycleComboBox.SelectedValue = conf.Send_cycle;
+            checkBox_buttonDisp.Checked = conf.Button_disp == "1";
+            waitMillisecondTextBox.Text = conf.WaitMillisecond;
+            waitReadingMillisecondTextBox.Text = conf.WaitReadingMillisecond;
+            retryIntervalTextBox.Text = conf.RetryIntervalMillisecond.ToString();
+            retryTimesTextBox.Text = conf.RetryTimes.ToString();
+            cardDeviceFelicaRadioButton.Checked = conf.KindOfReadDevice == Config.DEVICE_FELICA;
+            cardDeviceICODERadioButton.Checked = conf.KindOfReadDevice == Config.DEVICE_ICODE;
+            cardDeviceMifareRadioButton.Checked = conf.KindOfReadDevice == Config.DEVICE_MIFARE;
+            worktimeCheckBox.Checked = conf.WorkTime_Disp == "1";
+            proxyUseCheckBox.Checked = conf.ProxyUse;
+            proxyUseCheckBox_CheckedChanged_1(proxyUseCheckBox, EventArgs.Empty);
+            SetProxyFields(conf.ProxyUse, true);
+
+            InitEvent();
+            InitValidator();
+            InitControlObserver();
+            ChangeButtonEnabled();
+        }
+
+        /// <summary>
+        /// 入力値の変更監視：読み込んだ値から変わった場合に反映ボタンの状態を更新する。
+        /// </summary>
+        private void InitControlObserver()
+        {
+            observer = new ControlObserver();
+            foreach (Control control in new Control[] { titleImageTextBox, titleSoundTextBox, waitingImageTextBox, waitingSoundTextBox,
+                titleImageEveningTextBox, titleSoundEveningTextBox, waitingImageEveningTextBox, waitingSoundEveningTextBox,
+                titleOtherImageTextBox, titleOtherSoundTextBox, waitingOtherImageTextBox, waitingOtherSoundTextBox,
+                serviceMailSuccessImageTextBox, serviceMailSuccessSoundTextBox, serviceMailFailureImageTextBox, serviceMailFailureSoundTextBox,
+                serviceMailSuccessImageEveningTextBox, serviceMailSuccessSoundEveningTextBox, serviceMailFailureImageEveningTextBox,
+                serviceMailFailureSoundEveningTextBox, serviceMailSuccessOtherImagePathTextBox, serviceMailSuccessOtherSoundPathTextBox,
+                serviceMailFailureOtherImagePathTextBox, serviceMailFailureOtherSoundPathTextBox, errorOfUnregistImageTextBox,
+                errorOfUnregistSoundTextBox, errorOfInitializeImageTextBox, errorOfInitializeSoundTextBox, screenSizeXTextBox,
+                screenSizeYTextBox, checkBox_Maximum, comboBoxFormDesign, Punch00_focusTextBox, Punch01_focusTextBox,
+                Forward00_focusTextBox, Forward01_focusTextBox, SendCycleComboBox, checkBox_buttonDisp, waitMillisecondTextBox,
+                waitReadingMillisecondTextBox, retryIntervalTextBox, retryTimesTextBox, cardDeviceFelicaRadioButton,
+                cardDeviceICODERadioButton, cardDeviceMifareRadioButton, worktimeCheckBox, proxyUseCheckBox, proxyAddressTextBox,
+                proxyPortTextBox, ProxyUserTextBox, proxyPasswordTextBox })
+            {
+                observer.Add(control);
+            }
+            observer.ValueChanged += delegate (ControlObserver o) { ChangeButtonEnabled(); };
+        }
+
         /// <summary>
         /// イベント初期化
         /// </summary>

@@ -39,7 +39,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
         {
             String methodName = MethodBase.GetCurrentMethod().Name;
             //mutex -多重起動を防ぐためのオブジェクト
-            System.Threading.Mutex mutex = new System.Threading.Mutex(false, Application.ProductName);
+            ProcessMutex mutex = new ProcessMutex(Application.ProductName);
             WorkingClientLogger logger = new WorkingClientLogger(MainForm.logger);
             logger.WriteFuncEntry(CLASS_NAME, EnumMethodType.EventType, methodName);
 

@@ -22,8 +22,8 @@ public class WorkingHoursService(ServerData data) : IWorkingHoursWebService
 
     public ClientMst GetClientMst(string clientKey)
     {
-        Tenant tenant = Tenant(clientKey);
-        return new ClientMst { ClientId = tenant.ClientId, ClientName = tenant.ClientName, ClientKey = tenant.Key };
+        Tenant tenant = FindTenant(clientKey);
+        return tenant == null ? null : new ClientMst { ClientId = tenant.ClientId, ClientName = tenant.ClientName, ClientKey = tenant.Key };
     }
 
     public void SetClientVersion(string clientKey, string terminalId, string version)

@@ -75,8 +75,8 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.workinghours
                 if (!string.IsNullOrEmpty(directory))
                 {
                     // This changes the process-wide current directory as a side effect. The path
-                    // must contain a backslash, or Substring gets -1 and throws.
-                    Directory.SetCurrentDirectory(directory.Substring(0, directory.LastIndexOf("\\")));
+                    // must contain a directory separator, or Substring gets -1 and throws.
+                    Directory.SetCurrentDirectory(directory.Substring(0, directory.LastIndexOf(Path.DirectorySeparatorChar)));
                     directory = Directory.GetCurrentDirectory();
                     break;
                 }

@@ -26,10 +26,13 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib.Observer
         public void Add(Control control)
         {
             initialValues.Add(control, GetValue(control));
-            CheckBox checkBox = control as CheckBox;
-            if (checkBox != null)
+            if (control is CheckBox)
             {
-                checkBox.CheckedChanged += OnValueChanged;
+                ((CheckBox)control).CheckedChanged += OnValueChanged;
+            }
+            else if (control is RadioButton)
+            {
+                ((RadioButton)control).CheckedChanged += OnValueChanged;
             }
             else
             {
@@ -59,8 +62,11 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib.Observer
 
         private static string GetValue(Control control)
         {
-            CheckBox checkBox = control as CheckBox;
-            return checkBox != null ? checkBox.Checked.ToString() : control.Text;
+            if (control is CheckBox)
+            {
+                return ((CheckBox)control).Checked.ToString();
+            }
+            return control is RadioButton ? ((RadioButton)control).Checked.ToString() : control.Text;
         }
     }
 }

@@ -35,7 +35,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib.Validator
         /// </summary>
         public static void Init()
         {
-            // The path is relative, so it resolves against the process's current directory.
+            // A relative path resolves against the folder of the program.
             Init(DEFAULT_RULE_FILE);
         }
         /// <summary>
@@ -46,7 +46,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib.Validator
             // Replaces the rule set shared by every Validator. Instances built earlier keep the
             // form reference they already looked up.
             RULES = new ValidationRules();
-            RULES.LoadRules(ruleFile);
+            RULES.LoadRules(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ruleFile));
         }
 
         /// <summary>
