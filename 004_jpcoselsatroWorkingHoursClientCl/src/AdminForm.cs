@@ -436,7 +436,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
             this.logDownButton.Size = new System.Drawing.Size(19, 18);
             this.logDownButton.TabIndex = 11;
             this.logDownButton.UseVisualStyleBackColor = true;
-            this.logDownButton.Visible = false;
+            this.logDownButton.Visible = true;
             this.logDownButton.Click += new System.EventHandler(this.logDownButton_Click);
             // 
             // labelScreenMessage
@@ -1460,10 +1460,10 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
                     // receives an empty root.
                     if (!string.IsNullOrEmpty(logDir))
                     {
-                        // This sets the process-wide current directory to five levels above the
-                        // log folder. It stays changed after the handler returns, so any relative
-                        // path used later in the process resolves from there.
-                        Directory.SetCurrentDirectory(Path.Combine(logDir, "..", "..", "..", "..", ".."));
+                        // Both programs write their logs into the same log folder, so the clock-in
+                        // logs are searched there. This sets the process-wide current directory to
+                        // the log folder, and it stays changed after the handler returns.
+                        Directory.SetCurrentDirectory(logDir);
                         icLogRoot = Directory.GetCurrentDirectory();
                     }
 
@@ -1569,7 +1569,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
         {
 
             // データフォルダ名
-            string folder = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\SelsaTro\\WorkingHours";
+            string folder = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "SelsaTro", "WorkingHours");
             // フォルダが有れば
             if (Directory.Exists(folder))
             {
@@ -1650,9 +1650,9 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
         private void roaming_start_Click(object sender, EventArgs e)
         {
             string str1 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            string str2 = "Roaming";
-            // The result is the ApplicationData path trimmed to end at "Roaming". If the path does
-            // not contain that word, the result is "".
+            string str2 = Path.GetFileName(str1);
+            // The result is the ApplicationData path trimmed to end at its own folder name, which is
+            // "Roaming" on Windows. If the path does not contain that name, the result is "".
             string folder = this.GetDirectoryString(str1, str2);
             if (Directory.Exists(folder))
             {

@@ -1119,14 +1119,16 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
                     }
 
                     // This is the order the teardown relies on: stop the thread, finalize the
-                    // device, swap in the null reader, then dispose and close.
+                    // device, swap in the null reader, then close and dispose.
                     this.m_cardReader.FinalizeDevice();
                     SetNullReader();
 
+                    // The form is closed before its resources are released, so the modal loop ends
+                    // with the window still alive and the owner form is enabled again.
+                    Close();
+
                     // 親クラスにてフォームのリソースを開放
                     Dispose();
-
-                    Close();
                     this.m_bClosed = true;
                 }
             }

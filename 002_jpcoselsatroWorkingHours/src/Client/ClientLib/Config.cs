@@ -31,6 +31,9 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
         /// <summary>既定のエラー画像（プログラムと同じ場所）</summary>
         public static readonly string DefaultErrorImagePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "error.png");
 
+        /// <summary>既定の画像（プログラムと同じ場所の空白の画像）</summary>
+        private static readonly string DefaultImagePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "blank.png");
+
         /// <summary>設定ファイル</summary>
         private static readonly string ConfigFile = Path.Combine(RootDir, "WorkingHoursConfig.xml");
 
@@ -45,18 +48,18 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
             { "Send_cycle", "0" }, { "PollIntervalMinutes", "5" }, { "RetryTimes", "0" }, { "RetryIntervalMillisecond", "0" },
             { "ProxyUse", "False" }, { "ProxyAddress", "" }, { "ProxyPort", "" }, { "ProxyUser", "" }, { "ProxyPassword", "" },
             { "KindOfReadDevice", DEVICE_FELICA },
-            { "TitleImagePath", "" }, { "TitleSoundPath", "" }, { "TitleImageEveningPath", "" }, { "TitleSoundEveningPath", "" },
-            { "TitleOtherImagePath", "" }, { "TitleOtherSoundPath", "" },
-            { "WaitingImagePath", "" }, { "WaitingSoundPath", "" }, { "WaitingImageEveningPath", "" }, { "WaitingSoundEveningPath", "" },
-            { "WaitingOtherImagePath", "" }, { "WaitingOtherSoundPath", "" },
-            { "ServiceMailSuccessImagePath", "" }, { "ServiceMailSuccessSoundPath", "" },
-            { "ServiceMailSuccessImageEveningPath", "" }, { "ServiceMailSuccessSoundEveningPath", "" },
-            { "ServiceMailSuccessOtherImagePath", "" }, { "ServiceMailSuccessOtherSoundPath", "" },
-            { "ServiceMailFailureImagePath", "" }, { "ServiceMailFailureSoundPath", "" },
-            { "ServiceMailFailureImageEveningPath", "" }, { "ServiceMailFailureSoundEveningPath", "" },
-            { "ServiceMailFailureOtherImagePath", "" }, { "ServiceMailFailureOtherSoundPath", "" },
-            { "ErrorOfUnregistCardImagePath", "" }, { "ErrorOfUnregistCardSoundPath", "" },
-            { "ErrorOfInitializeImagePath", "" }, { "ErrorOfInitializeSoundPath", "" }, { "ErrorOfGeneralSoundPath", "" },
+            { "TitleImagePath", DefaultImagePath }, { "TitleSoundPath", "" }, { "TitleImageEveningPath", DefaultImagePath }, { "TitleSoundEveningPath", "" },
+            { "TitleOtherImagePath", DefaultImagePath }, { "TitleOtherSoundPath", "" },
+            { "WaitingImagePath", DefaultImagePath }, { "WaitingSoundPath", "" }, { "WaitingImageEveningPath", DefaultImagePath }, { "WaitingSoundEveningPath", "" },
+            { "WaitingOtherImagePath", DefaultImagePath }, { "WaitingOtherSoundPath", "" },
+            { "ServiceMailSuccessImagePath", DefaultImagePath }, { "ServiceMailSuccessSoundPath", "" },
+            { "ServiceMailSuccessImageEveningPath", DefaultImagePath }, { "ServiceMailSuccessSoundEveningPath", "" },
+            { "ServiceMailSuccessOtherImagePath", DefaultImagePath }, { "ServiceMailSuccessOtherSoundPath", "" },
+            { "ServiceMailFailureImagePath", DefaultImagePath }, { "ServiceMailFailureSoundPath", "" },
+            { "ServiceMailFailureImageEveningPath", DefaultImagePath }, { "ServiceMailFailureSoundEveningPath", "" },
+            { "ServiceMailFailureOtherImagePath", DefaultImagePath }, { "ServiceMailFailureOtherSoundPath", "" },
+            { "ErrorOfUnregistCardImagePath", DefaultImagePath }, { "ErrorOfUnregistCardSoundPath", "" },
+            { "ErrorOfInitializeImagePath", DefaultImagePath }, { "ErrorOfInitializeSoundPath", "" }, { "ErrorOfGeneralSoundPath", "" },
         };
 
         private static readonly string[] NumberKeys = { "Default_Version", "ScreenSizeX", "ScreenSizeY", "FormDesign", "WaitMillisecond",
