@@ -146,7 +146,12 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
             this.checkCarryOver.Visible = (m_conf.Button_disp == "1");
 
             // お知らせ（背景画像に描画する）
-            this.labelInformation.Image = new Bitmap(this.labelInformation.Width, this.labelInformation.Height);
+            Bitmap informationBackground = new Bitmap(this.labelInformation.Width, this.labelInformation.Height);
+            using (Graphics graphics = Graphics.FromImage(informationBackground))
+            {
+                graphics.Clear(this.labelInformation.BackColor);
+            }
+            this.labelInformation.Image = informationBackground;
             this.informationHandler = new InformationHandler(this.labelInformation);
 
             WriteFuncFinish(EnumMethodType.Private, methodName);
