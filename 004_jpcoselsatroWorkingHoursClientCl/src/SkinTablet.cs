@@ -117,6 +117,11 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
         private DateTime nextSendTime;
 
         /// <summary>
+        /// 閉じる処理に入ったか（以後、他のスレッドからの画面操作は行わない）
+        /// </summary>
+        private volatile bool closing;
+
+        /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="screenMaximum">最大化して表示するか</param>
@@ -236,6 +241,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
             string methodName = MethodBase.GetCurrentMethod().Name;
             WriteFuncEntry(EnumMethodType.Private, methodName);
 
+            this.closing = true;
             this.timerClock.Stop();
             this.timerSend.Stop();
             this.timerInfo.Stop();
@@ -382,7 +388,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
         {
             try
             {
-                if (this.IsDisposed || !this.IsHandleCreated)
+                if (this.closing || this.IsDisposed || !this.IsHandleCreated)
                 {
                     return failed;
                 }
