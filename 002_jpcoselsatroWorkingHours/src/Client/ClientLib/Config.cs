@@ -1,4 +1,5 @@
 using jp.co.selsatro.WorkingHours.CommonLib.util.general;
+using jp.co.selsatro.WorkingHours.SharedLib;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -202,7 +203,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
             StringBuilder result = new StringBuilder();
             foreach (string key in NumberKeys)
             {
-                if (!Regex.IsMatch(Get(key), "^[0-9]+$"))
+                if (!CommonHelper.IsNumber(Get(key)))
                 {
                     result.AppendFormat("{0}には数値を設定してください：[{1}]\r\n", key, Get(key));
                 }

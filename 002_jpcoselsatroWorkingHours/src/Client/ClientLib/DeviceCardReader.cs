@@ -13,6 +13,9 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
     {
         private static readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
+        /// <summary>FenteZa ドライバーの読み取り失敗（カード無し）の応答</summary>
+        protected static readonly string ERR_INVENTORY = "ERR INVENTORY";
+
         /// <summary>装置を開いているか</summary>
         private bool opened;
 

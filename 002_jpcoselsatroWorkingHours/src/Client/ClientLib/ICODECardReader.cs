@@ -23,7 +23,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
         protected override string ReadId()
         {
             string uid = driver.ReadUID();
-            return uid == MiFareCardReader.ERR_INVENTORY ? null : uid;
+            return uid == ERR_INVENTORY ? null : uid;
         }
 
         /// <summary>ICカード種別：ICODE</summary>

@@ -7,9 +7,6 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
     /// </summary>
     public class MiFareCardReader : DeviceCardReader
     {
-        /// <summary>ドライバーの読み取り失敗（カード無し）の応答</summary>
-        internal static readonly string ERR_INVENTORY = "ERR INVENTORY";
-
         private readonly MiFareDriver driver = new MiFareDriver();
 
         protected override void OpenDevice()
