@@ -1,5 +1,7 @@
-// Stand-in for the attendance server: its tenants and their masters, read from data.json.
+// Stand-in for the attendance server: its tenants and their masters, read from data.json, and the
+// terminals and persons registered on it, kept in the file named by the setting State, if any.
 using System.Text.Json;
+using jp.co.selsatro.WorkingHours.Client.ClientLib.WebService;
 
 namespace WorkingHoursServer;
 
@@ -20,4 +22,28 @@ public class ServerData
 
     public static ServerData Load(string path) =>
         JsonSerializer.Deserialize<ServerData>(File.ReadAllText(path), new JsonSerializerOptions { PropertyNameCaseInsensitive = true })!;
+}
+
+/// <summary>The registered terminals and persons: loaded from the state file at start and written to it
+/// after each change; without a state file they are kept in memory only.</summary>
+public class ServerState
+{
+    public List<TerminalMst> Terminals { get; init; } = [];
+    public List<UserMst> Persons { get; init; } = [];
+    private string path;
+
+    public static ServerState Load(string path)
+    {
+        ServerState state = path != null && File.Exists(path) ? JsonSerializer.Deserialize<ServerState>(File.ReadAllText(path))! : new();
+        state.path = path;
+        return state;
+    }
+
+    public void Save()
+    {
+        if (path != null)
+        {
+            File.WriteAllText(path, JsonSerializer.Serialize(this));
+        }
+    }
 }

@@ -1,18 +1,18 @@
 // Stand-in for the attendance server: the web methods. Masters come from the tenant's data;
-// terminals, persons and stamps are kept in memory; each accepted stamp is printed.
+// terminals and persons are kept in ServerState; each accepted stamp is printed.
 using System.Data;
 using System.ServiceModel;
 using jp.co.selsatro.WorkingHours.Client.ClientLib.WebService;
 
 namespace WorkingHoursServer;
 
-public class WorkingHoursService(ServerData data) : IWorkingHoursWebService
+public class WorkingHoursService(ServerData data, ServerState state) : IWorkingHoursWebService
 {
     private const string DummyIcIdPrefix = "DMY";
 
     private readonly object sync = new();
-    private readonly List<TerminalMst> terminals = [];
-    private readonly List<UserMst> persons = [];
+    private readonly List<TerminalMst> terminals = state.Terminals;
+    private readonly List<UserMst> persons = state.Persons;
 
     public bool Ping() => true;
 
@@ -104,6 +104,7 @@ public class WorkingHoursService(ServerData data) : IWorkingHoursWebService
             terminal.TerminalName = terminalName;
             terminal.OfficeId = office.Id;
             terminal.OfficeName = office.Name;
+            state.Save();
             Console.WriteLine($"TERMINAL tenant={clientKey} id={terminal.TerminalId} name={terminalName} office={office.Id}");
             return terminal.TerminalId;
         }
@@ -131,7 +132,8 @@ public class WorkingHoursService(ServerData data) : IWorkingHoursWebService
     public UserMst SearchPerson(string clientKey, string loginName, string loginPassword)
     {
         Tenant(clientKey);
-        return FindPerson(p => p.ClientId == clientKey && p.UserLoginId == loginName && p.UserLoginPassword == loginPassword);
+        return string.IsNullOrEmpty(loginName) ? null
+            : FindPerson(p => p.ClientId == clientKey && p.UserLoginId == loginName && p.UserLoginPassword == loginPassword);
     }
 
     public string GetIcidDummyPrefix() => DummyIcIdPrefix;
@@ -139,7 +141,7 @@ public class WorkingHoursService(ServerData data) : IWorkingHoursWebService
     public bool IsRegistLoginName(string clientKey, string loginName)
     {
         Tenant(clientKey);
-        return FindPerson(p => p.ClientId == clientKey && p.UserLoginId == loginName) != null;
+        return !string.IsNullOrEmpty(loginName) && FindPerson(p => p.ClientId == clientKey && p.UserLoginId == loginName) != null;
     }
 
     public void RegistPerson_V80(string clientKey, string icId, string icCardType, string userName, string employeeNo,
@@ -147,9 +149,17 @@ public class WorkingHoursService(ServerData data) : IWorkingHoursWebService
         string worktimeNo, string[] weekWorktimeNo, bool isShift, string year, string month, string day, string menuId)
     {
         Tenant tenant = Tenant(clientKey);
+        if (string.IsNullOrEmpty(userName))
+        {
+            throw Refuse("FAILURE", "名前を入力してください。");
+        }
         lock (sync)
         {
-            if (persons.Any(p => p.ClientId == clientKey && p.UserLoginId == loginName))
+            if (string.IsNullOrEmpty(icId))
+            {
+                icId = $"{DummyIcIdPrefix}{persons.Count(p => p.ClientId == clientKey) + 1:D5}";
+            }
+            if (!string.IsNullOrEmpty(loginName) && persons.Any(p => p.ClientId == clientKey && p.UserLoginId == loginName))
             {
                 throw Refuse("FAILURE", "指定されたログイン名は既に使用されています。");
             }
@@ -171,6 +181,7 @@ public class WorkingHoursService(ServerData data) : IWorkingHoursWebService
                 JoinCompanyDate = $"{year}{month}{day}",
                 Week_01 = week[0], Week_02 = week[1], Week_03 = week[2], Week_04 = week[3], Week_05 = week[4], Week_06 = week[5], Week_07 = week[6],
             });
+            state.Save();
             Console.WriteLine($"PERSON tenant={clientKey} name={userName} login={loginName} card={icId}");
         }
     }
@@ -188,6 +199,7 @@ public class WorkingHoursService(ServerData data) : IWorkingHoursWebService
             }
             person.IcId = newIcId;
             person.IcCardType = int.TryParse(newIcCardType, out int type) ? type : 0;
+            state.Save();
             Console.WriteLine($"CARD tenant={clientKey} name={person.UserName} card={oldIcId}->{newIcId}");
         }
     }
