@@ -247,7 +247,7 @@ namespace jp.co.selsatro.WorkingHours.SharedLib
 				if (digits <= 9)
 				{
 					sb.Append(Convert.ToString(NextRandom(r, (int)Math.Pow(10,
-						digits) - 1)));
+						digits))));
 				}
 				else
 				{
@@ -256,12 +256,12 @@ namespace jp.co.selsatro.WorkingHours.SharedLib
 					// あまり桁の場合に、Pow計算する
 					for (int i = 0; i < digits / 9; i++)
 					{
-						sb.Append(Convert.ToString(NextRandom(r, 999999999)));
+						sb.Append(Convert.ToString(NextRandom(r, 1000000000)).PadLeft(9, '0'));
 					}
 					if (digits % 9 > 0)
 					{
 						sb.Append(Convert.ToString(NextRandom(r, (int)Math.Pow(10,
-								digits % 9) - 1)));
+								digits % 9))).PadLeft(digits % 9, '0'));
 					}
 				}
 				ret = sb.ToString().PadLeft(digits, '0');
@@ -293,8 +293,15 @@ namespace jp.co.selsatro.WorkingHours.SharedLib
 				return 0;
 			}
 			byte[] buf = new byte[4];
-			rng.GetBytes(buf);
-			uint value = BitConverter.ToUInt32(buf, 0);
+			// Values from the last, incomplete multiple of maxValue are drawn again, so that
+			// every result is equally likely.
+			ulong limit = (1UL << 32) - (1UL << 32) % (uint)maxValue;
+			uint value;
+			do
+			{
+				rng.GetBytes(buf);
+				value = BitConverter.ToUInt32(buf, 0);
+			} while (value >= limit);
 			return (int)(value % (uint)maxValue);
 		}
 

@@ -59,6 +59,18 @@ namespace WorkingHours.Tests.ClientApp
             Ui.WaitFor(() => Message(tablet).Text == "登録されていないICカードです。", "the refusal");
             Assert.Equal(Color.Red, Message(tablet).ForeColor);
             Assert.Empty(QueueFiles());
+
+            // A send that fails once is tried again after the retry interval.
+            conf.RetryTimes = 1;
+            conf.RetryIntervalMillisecond = 3000;
+            Helper.SetCustomServerUrl("http://127.0.0.1:9/");
+            Stage.Touch(card);
+            Ui.WaitFor(() => Message(tablet).Text == "ただいま記録しています。", "the first try");
+            DateTime failed = DateTime.Now.AddSeconds(1);
+            Ui.WaitFor(() => DateTime.Now > failed, "the first try to fail");
+            Helper.SetCustomServerUrl(Stage.ServerUrl);
+            Ui.WaitFor(() => Message(tablet).Text.StartsWith(name + "さん"), "the retried stamp");
+            Assert.Empty(QueueFiles());
             Exit(tablet);
         }
 

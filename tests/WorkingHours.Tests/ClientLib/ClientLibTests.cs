@@ -67,6 +67,14 @@ namespace WorkingHours.Tests.ClientLib
             Assert.True(queue.DeleteFirstQueue(first));
             Assert.False(File.Exists(file));
             Assert.Null(queue.GetFirstQueue(new QueueControl()));
+
+            // A second punch in the same second is kept, and a comment with commas reads back whole.
+            queue.StackQueue("KEY", "0123", "1", "T01", "9999", "0000", "出勤", "遅延,電車", "1", stampTime, true, "2");
+            queue.StackQueue("KEY", "0456", "1", "T01", "9999", "0000", "出勤", "", "1", stampTime, true, "2");
+            Assert.Equal(2, Directory.GetFiles(Config.QueueDir, "q*.txt").Length);
+            QueueControl withComma = queue.GetQueueData(file);
+            Assert.Equal(new[] { "遅延,電車", "1", "2" }, new[] { "Comment", "ModeType", "WorktimeNo" }.Select(name => Ui.Get<string>(withComma, name)));
+            Assert.True(Ui.Get<bool>(withComma, "IsPrevCarryOver"));
         }
 
         [Fact]
@@ -98,12 +106,15 @@ namespace WorkingHours.Tests.ClientLib
             File.WriteAllText(ruleFile,
                 "<rules><messages><message type='required'>必須です</message></messages>" +
                 "<form id='TestForm'><field id='key'><rule type='required'/>" +
-                "<rule type='byteLength' min='0' max='4'><message>{1}バイト以内です</message></rule></field></form></rules>");
+                "<rule type='byteLength' min='0' max='4'><message>{1}バイト以内です</message></rule></field>" +
+                "<field id='count'><rule type='range' from='0' to='10'><message>{0}～{1}です</message></rule></field></form></rules>");
             Validator.Init(ruleFile);
             var provider = new ErrorProvider();
             var box = new TextBox { Name = "key" };
+            var count = new TextBox { Name = "count" };
             var validator = new Validator("TestForm", provider);
             validator.Add(box);
+            validator.Add(count);
             bool? reported = null;
             validator.ValidateFinihed += (control, p, hasError) => reported = hasError;
 
@@ -113,6 +124,10 @@ namespace WorkingHours.Tests.ClientLib
 
             box.Text = "";
             Assert.Equal("必須です", provider.GetError(box));
+
+            count.Text = "abc";
+            Assert.Equal("0～10です", provider.GetError(count));
+            count.Text = "10";
 
             box.Text = "abcd";
             Assert.False(reported);

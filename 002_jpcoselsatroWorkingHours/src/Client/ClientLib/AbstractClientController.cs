@@ -213,7 +213,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
             int retryCount = m_conf.RetryTimes;
             bool breakLoop = true;
             // Ends after one success, after a SOAP fault (handled by its error type), or after any
-            // other exception.
+            // other exception once the retries are used up.
             while (true)
             {
                 try
@@ -227,7 +227,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
 
                     // 処理に成功した場合は、オフラインになっていたら戻す
                     if (IsOffline) m_formControl.SetOnline();
-
+                    breakLoop = true;
 
                 }
                 catch (SoapException ex)
@@ -272,12 +272,9 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
                         SetOfflineFlag(true);
                         m_formControl.OffLineMessage();
                     }
-                    // Both branches leave the loop here, so the retry above never reaches the next
-                    // attempt; breakLoop set to false is not acted on by the code shown.
-                    break;
                 }
-                // Only reached after a successful send, where breakLoop still holds its initial
-                // true, so one success ends the loop.
+                // A success or storing locally sets breakLoop and ends the loop; a retry clears it
+                // and sends again.
                 if (breakLoop)
                 {
                     // ループから抜ける
@@ -591,6 +588,10 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
             catch (Exception ex)
             {
                 WriteError(METHOD_NAME, string.Format("デバイス初期化エラー: {0}", ex.Message), ex);
+                // A reader that failed to start is made again on the next call, and Run reports
+                // the failure.
+                this.m_cardReader = null;
+                throw ex;
             }
 
             WriteDump(METHOD_NAME, "デバイス初期化処理終了");

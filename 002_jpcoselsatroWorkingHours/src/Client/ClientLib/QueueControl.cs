@@ -27,8 +27,8 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
         /// </summary>
         private static readonly String QueueStatusCode = "1";
         /// <summary>
-        /// Field separator of a queue file. No field value may contain a comma, or every later
-        /// field shifts by one when the file is decoded.
+        /// Field separator of a queue file. Only the comment may contain a comma; the decoder
+        /// joins its pieces again.
         /// </summary>
         private const char DELIM = ',';
         /// <summary>
@@ -63,7 +63,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
         /// time.
         /// </summary>
         private static bool m_IsProcess = false;
-        private static object objLock = null;
+        private static object objLock = new object();
         public static bool IsProcess
         {
             get
@@ -77,6 +77,20 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
                 {
                     m_IsProcess = value;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Sets IsProcess when no run holds it, checking and setting under one lock; true when
+        /// this caller now holds it.
+        /// </summary>
+        private static bool BeginProcess()
+        {
+            lock (objLock)
+            {
+                if (m_IsProcess) return false;
+                m_IsProcess = true;
+                return true;
             }
         }
 
@@ -170,12 +184,14 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
                     // A stopped thread cannot be restarted, so a new one is created.
                     thread = new Thread(ProcessQueueThread);
                     thread.Start();
-                    // Rethrows to this caller the exception stored by the previous run. That run
-                    // has already ended and could not throw to anyone.
+                    // Rethrows to this caller, once, the exception stored by the previous run. That
+                    // run has already ended and could not throw to anyone.
                     if (threadException != null)
                     {
                         //スレッドの例外を転送する
-                        throw threadException;
+                        Exception stored = threadException;
+                        threadException = null;
+                        throw stored;
                     }
                 }
             }
@@ -209,19 +225,19 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
                     // is empty.
                     if ((tqc = GetFirstQueue(tqc)) != null)
                     {
-                        if (ServerPing() && !IsProcess)
+                        if (ServerPing() && BeginProcess())
                         {
                             WriteDump(ClassName, methodName, "PING OK");
                             var loopCnt = 0;
                             bool isError = false;
-                            IsProcess = true;
                             try
                             {
                                 // The pre-increment caps a run at 99 sends. loopCnt reaches 100
                                 // only when the cap, not an empty queue, ended the loop.
-                                // GetFirstQueue rereads the oldest file each pass, so the loop
-                                // only advances when the previous file was deleted.
-                                while ((tqc = GetFirstQueue(tqc)) != null && ++loopCnt < 100)
+                                // GetFirstQueue rereads the oldest file each pass into a fresh
+                                // holder, so the loop only advances when the previous file was
+                                // deleted and a short file never carries the previous punch.
+                                while ((tqc = GetFirstQueue(new QueueControl())) != null && ++loopCnt < 100)
                                 {
                                     try
                                     {
@@ -319,9 +335,9 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
                                             string dumpMsg = string.Format("キュー処理({0}):削除完了", tqc.QueueFileName);
                                             WriteDump(ClassName, methodName, dumpMsg);
                                             // Deletion is what moves the loop to the next file. If
-                                            // the delete fails, the same file is found again, and
-                                            // the 99-send cap bounds the repeats.
-                                            DeleteFirstQueue(tqc);
+                                            // the delete fails, the run ends, so the same punch is
+                                            // not sent again until a later run.
+                                            if (!DeleteFirstQueue(tqc)) isError = true;
 
                                             // どこかで切らないと、万が一何かの原因でずっと終わらなくなる可能性があるため明示的に切る
                                             Thread.Sleep(1000);
@@ -409,19 +425,18 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
             {
                 // Unlike ProcessQueueThread, there is no interval check: every call that finds the
                 // server reachable and no run in progress sends.
-                if (ServerPing() && !IsProcess)
+                if (ServerPing() && BeginProcess())
                 {
                     QueueControl tqc = null;
 
                     WriteDump(ClassName, methodName, "キュー確認");
-                    // The list is built before IsProcess is set. Files that are too short or have
-                    // too few fields are renamed aside during this scan and never sent.
-                    List<string> fileNames = SearchFirstQueueFiles();
-
-                    IsProcess = true;
 
                     try
                     {
+                        // The list is built while IsProcess is held. Files that are too short or
+                        // have too few fields are renamed aside during this scan and never sent.
+                        List<string> fileNames = SearchFirstQueueFiles();
+
                         int start = 0;
                         int len = SEND_DATA_CNT;
                         // At most the first 500 listed files are sent per periodic run. For
@@ -524,17 +539,16 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
                 // Nothing is sent and nothing is thrown if another run holds the flag. No ping is
                 // made first, so an unreachable server shows up as an exception from the web
                 // service call.
-                if (!IsProcess)
+                if (BeginProcess())
                 {
                     QueueControl tqc = null;
 
                     WriteDump(ClassName, methodName, "キュー確認");
-                    List<string> fileNames = SearchFirstQueueFiles();
-
-                    IsProcess = true;
 
                     try
                     {
+                        List<string> fileNames = SearchFirstQueueFiles();
+
                         int start = 0;
                         int len = SEND_DATA_CNT;
 
@@ -856,15 +870,19 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
                 // one-second resolution.
                 objQC.QueueFileName = Config.QueueDir
                     + PREF + localtime.ToString("yyyyMMddHHmmss") + ".txt";
+                // A punch with the same local time to the second gets a numbered name after the
+                // stamp, so it is written beside the first one.
+                for (int i = 1; File.Exists(objQC.QueueFileName); i++)
+                {
+                    objQC.QueueFileName = Config.QueueDir
+                        + PREF + localtime.ToString("yyyyMMddHHmmss") + "_" + i + ".txt";
+                }
 
                 if (!Directory.Exists(Config.QueueDir))
                 {
                     Directory.CreateDirectory(Config.QueueDir);
                 }
 
-                // A second punch with the same local time to the second finds the file already
-                // there and is not written. The returned object still carries its data and file
-                // name.
                 if (!File.Exists(objQC.QueueFileName))
                 {
                     using (StreamWriter streamWriter = File.CreateText(objQC.QueueFileName))
@@ -921,8 +939,9 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
                         ReNameFile(fileName);
                         continue;
                     }
-                    // Fewer than 8 fields means fewer than 7 commas.
-                    if (args.Length < 8)
+                    // Fewer than 9 fields means fewer than 8 commas; the decoder reads up to the
+                    // ninth field, the comment.
+                    if (args.Length < 9)
                     {
                         ReNameFile(fileName);
                         continue;
@@ -1065,10 +1084,19 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
 
             try
             {
-                // A trailing comma or a comma inside any field changes the field count. That count
-                // decides which branches below run.
+                // The field count decides which branches below run.
                 string[] saArgv = queueString.Split(DELIM);
-                if (saArgv.Length < 4)
+                if (saArgv.Length > 12)
+                {
+                    // A comment holding commas spans the fields between the registration name and
+                    // the last three, which are joined again into the comment.
+                    string[] joined = new string[12];
+                    Array.Copy(saArgv, joined, 8);
+                    joined[8] = String.Join(DELIM.ToString(), saArgv, 8, saArgv.Length - 11);
+                    Array.Copy(saArgv, saArgv.Length - 3, joined, 9, 3);
+                    saArgv = joined;
+                }
+                if (saArgv.Length < 9)
                 {
                     //データが不足
                     WriteFuncFinish(EnumMethodType.LOGIC, methodName, null, objQC);

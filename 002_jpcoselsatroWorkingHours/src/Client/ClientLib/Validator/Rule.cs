@@ -105,8 +105,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib.Validator
 
         public override bool Validate(string value)
         {
-            double number;
-            return String.IsNullOrEmpty(value) || (Double.TryParse(value, out number) && ValidatorUtil.CheckRange(value, from, to));
+            return String.IsNullOrEmpty(value) || ValidatorUtil.CheckRange(value, from, to);
         }
 
         public override string GetResultMessage()

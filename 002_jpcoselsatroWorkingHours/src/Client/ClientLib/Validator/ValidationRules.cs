@@ -55,9 +55,11 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib.Validator
         /// </summary>
         public void LoadRules(string ruleFilePath)
         {
-            System.IO.StreamReader reader =
-                new System.IO.StreamReader(ruleFilePath);
-            LoadRulesXml(reader.ReadToEnd());
+            using (System.IO.StreamReader reader =
+                new System.IO.StreamReader(ruleFilePath))
+            {
+                LoadRulesXml(reader.ReadToEnd());
+            }
         }
         
         public void LoadRulesXml(string xmlString)

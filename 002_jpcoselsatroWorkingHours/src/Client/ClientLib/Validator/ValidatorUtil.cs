@@ -94,10 +94,10 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib.Validator
         {
             if (value != null)
             {
-                // Parsing uses the current culture, and non-numeric text throws instead of
-                // returning false. Both ends are inclusive: from 1 and to 5 accepts "5".
-                Double d = Double.Parse(value);
-                if (from <= d && to >= d)
+                // Parsing uses the current culture, and non-numeric text returns false. Both ends
+                // are inclusive: from 1 and to 5 accepts "5".
+                Double d;
+                if (Double.TryParse(value, out d) && from <= d && to >= d)
                 {
                     return true;
                 }
