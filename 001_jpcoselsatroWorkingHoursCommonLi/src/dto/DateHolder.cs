@@ -32,9 +32,7 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.dto
                     int iValue = Converter.ToInt(value, -1);
                     if (iValue <= 0)
                     {
-                        // These arguments are (paramName, message), so the year text ends up as
-                        // the message and the format string as the parameter name.
-                        throw new ArgumentOutOfRangeException("Invalid year value[{0}]", value);
+                        throw new ArgumentOutOfRangeException("value", String.Format("Invalid year value[{0}]", value));
                     }
                     this.year = String.Format("{0:D4}", iValue);
                 }
@@ -64,7 +62,7 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.dto
                     // becomes "03".
                     if (iValue <= 0 || iValue > 12)
                     {
-                        throw new ArgumentOutOfRangeException("Invalid month value[{0}]", value);
+                        throw new ArgumentOutOfRangeException("value", String.Format("Invalid month value[{0}]", value));
                     }
                     this.month = String.Format("{0:D2}", iValue);
                 }
@@ -94,7 +92,7 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.dto
                     // to IsDateExists.
                     if (iValue <= 0 || iValue > 31)
                     {
-                        throw new ArgumentOutOfRangeException("Invalid day value[{0}]", value);
+                        throw new ArgumentOutOfRangeException("value", String.Format("Invalid day value[{0}]", value));
                     }
                     this.day = String.Format("{0:D2}", iValue);
                 }

@@ -29,6 +29,9 @@ namespace WorkingHours.Tests.CommonLib
             var logger = new WorkingClientLogger(LogManager.GetLogger(repository.Name, "test"));
             logger.WriteFuncEntry("MainForm", EnumMethodType.INIT, "Main", "arg\"1");
             logger.WriteError("MainForm", EnumMethodType.PRIVATE, "Main", "failure");
+            logger.WriteExceptionInfo("MainForm", EnumMethodType.PRIVATE, "Main", "E0001", new InvalidOperationException("broken"));
+            logger.WriteWebServiceException("MainForm", EnumMethodType.WEBSERVICE, "Ping", "http://server/ws", "E0002",
+                new ExceptionLogInfoDto(new InvalidOperationException("down")));
             appender.Close();
 
             string[] lines = File.ReadAllLines(file);
@@ -36,6 +39,9 @@ namespace WorkingHours.Tests.CommonLib
             Assert.Contains("\"MainForm\",\"INIT\",\"Main\",\"START\",\"arg\"\"1\"", lines[0]);
             Assert.StartsWith("ERROR ", lines[1]);
             Assert.Contains("\"failure\"", lines[1]);
+            Assert.Contains("\"E0001\"", lines[2]);
+            Assert.Contains("\"E0002\"", lines[3]);
+            Assert.EndsWith("\"http://server/ws\"", lines[3]);
             Assert.Equal(new[] { file }, WorkingClientLogger.SearchICLogFile(dir));
         }
 
@@ -49,6 +55,9 @@ namespace WorkingHours.Tests.CommonLib
 
             Assert.Equal(new[] { "x", "y", "z" }, ids);
             Assert.Empty(reader.ReadAbsoluteChildElement("form/missing"));
+
+            reader.LoadXmlString("<a><b id='outer'><b id='inner'/></b></a>");
+            Assert.Equal(new[] { "outer" }, reader.ReadAbsoluteChildElement("b").Select(e => e.GetAttribute("id")));
         }
 
         [Fact]
@@ -61,6 +70,8 @@ namespace WorkingHours.Tests.CommonLib
             Assert.False(new DateHolder("2023", "2", "29").IsDateExists());
             Assert.Throws<ArgumentOutOfRangeException>(() => new DateHolder("20x4", "1", "1"));
             Assert.Throws<ArgumentOutOfRangeException>(() => new DateHolder("2024", "13", "1"));
+            Assert.Equal(new TimeSpan(9, 30, 0), TimeUtil.HhmmToTimeSpan("0930"));
+            Assert.Throws<ArgumentException>(() => TimeUtil.HhmmToTimeSpan("0930x"));
         }
 
         [Fact]

@@ -40,19 +40,20 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.general
                 // Any failure, including a missing file or an unknown encoding, is swallowed, and
                 // the method returns null.
                 Encoding inputEncoding = Encoding.GetEncoding(fileEncoding);
-                StreamReader sr = new StreamReader(filePath, inputEncoding);
-                String strLine = null;
-                while ((strLine = sr.ReadLine()) != null)
+                using (StreamReader sr = new StreamReader(filePath, inputEncoding))
                 {
-                    // The list is only created on the first line, so an empty file returns null
-                    // rather than an empty list.
-                    if (fileData == null)
+                    String strLine = null;
+                    while ((strLine = sr.ReadLine()) != null)
                     {
-                        fileData = new List<String>();
+                        // The list is only created on the first line, so an empty file returns
+                        // null rather than an empty list.
+                        if (fileData == null)
+                        {
+                            fileData = new List<String>();
+                        }
+                        fileData.Add(strLine);
                     }
-                    fileData.Add(strLine);
                 }
-                sr.Close();
             }
             catch (Exception)
             {
@@ -81,18 +82,19 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.general
         {
             Encoding outputEncoding = Encoding.GetEncoding(fileEncoding);
             // The second argument is false, so an existing file is overwritten. An exception
-            // thrown here or while writing propagates, and the writer is left unclosed.
-            StreamWriter sw = new StreamWriter(filePath, false, outputEncoding);
-            if (fileData != null)
+            // thrown here or while writing propagates, and the writer is closed.
+            using (StreamWriter sw = new StreamWriter(filePath, false, outputEncoding))
             {
-                foreach (String strLine in fileData)
+                if (fileData != null)
                 {
-                    // Null entries are written as blank lines.
-                    String line = (strLine != null) ? strLine : "";
-                    sw.WriteLine(line);
+                    foreach (String strLine in fileData)
+                    {
+                        // Null entries are written as blank lines.
+                        String line = (strLine != null) ? strLine : "";
+                        sw.WriteLine(line);
+                    }
                 }
             }
-            sw.Close();
         }
 
         /// <summary>

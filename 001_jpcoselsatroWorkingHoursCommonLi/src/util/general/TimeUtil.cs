@@ -21,7 +21,7 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.general
         /// <summary>
         /// Regex string to check hhmm
         /// </summary>
-        private const String REGEX_HHMM = @"\d{4}";
+        private const String REGEX_HHMM = @"^\d{4}$";
 
         /// <summary>
         /// Regex string to check a time string
@@ -51,8 +51,7 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.general
         /// <returns>TimeSpan value</returns>
         public static TimeSpan HhmmToTimeSpan(String hhmm)
         {
-            // The pattern has no anchors, so it only requires four consecutive digits somewhere in
-            // the string; anything longer still passes this check.
+            // The pattern is anchored, so the string must be exactly four digits.
             ValidateTimeFormat(hhmm, REGEX_HHMM, ERROR_INVALID_TIME_FORMAT);
 
             // The first two characters become hours and everything after them becomes minutes, so
@@ -156,7 +155,7 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.general
             // Minutes are valid from 0 to 59, with 60 itself excluded.
             if (minutes < 0 || MINUTES_IN_A_HOUR <= minutes)
             {
-                throw new ArgumentOutOfRangeException(message);
+                throw new ArgumentOutOfRangeException("minutes", message);
             }
         }
 

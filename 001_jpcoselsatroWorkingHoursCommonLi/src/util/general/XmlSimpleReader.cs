@@ -156,7 +156,7 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.general
             if (parent != null && !String.IsNullOrEmpty(name))
             {
                 //element pick.
-                XmlNodeList nodeList = parent.GetElementsByTagName(name);
+                XmlNodeList nodeList = parent.ChildNodes;
                 if (nodeList != null && 0 < nodeList.Count)
                 {
                     foreach (XmlNode node in nodeList)
@@ -164,8 +164,8 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.general
                         if (XmlNodeType.Element == node.NodeType)
                         {
                             XmlElement element = (XmlElement)node;
-                            // The name is compared case-insensitively, but only against elements
-                            // the case-sensitive tag lookup already returned.
+                            // Only direct children are read, and the name is compared
+                            // case-insensitively.
                             if (0 == element.Name.ToLower().CompareTo(name.ToLower()))
                             {
                                 elementList.Add(element);

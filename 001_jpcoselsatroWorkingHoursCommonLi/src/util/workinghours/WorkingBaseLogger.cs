@@ -170,6 +170,9 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.workinghours
             // 例外情報の補足情報
             dto.ExceptionExtMessage = expInfo.ExtraMessage;
 
+            // エラーコード
+            dto.ErrorCode = errorCode;
+
             // The level is passed explicitly as ERROR, matching the DTO.
             logger.WriteCsvFormatLog(EnumLogLevel.ERROR, dto.ToList());
         }
@@ -195,6 +198,9 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.workinghours
 
             // 例外情報の補足情報
             dto.ExceptionExtMessage = ex.Message;
+
+            // エラーコード
+            dto.ErrorCode = errorCode;
 
             // ログライター出力
             logger.WriteCsvFormatLog(EnumLogLevel.ERROR, dto.ToList());
@@ -252,7 +258,13 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.workinghours
             // 例外情報の補足情報
             dto.ExceptionExtMessage = expInfo.ExtraMessage;
 
-            logger.WriteCsvFormatLog(EnumLogLevel.ERROR, dto.ToList());
+            // エラーコード
+            dto.ErrorCode = errorCode;
+
+            IcClientLogDto clientDto = new IcClientLogDto(dto);
+            clientDto.ServerInfo = serverInfo;
+
+            logger.WriteCsvFormatLog(EnumLogLevel.ERROR, clientDto.ToList());
         }
 
         /// <summary>

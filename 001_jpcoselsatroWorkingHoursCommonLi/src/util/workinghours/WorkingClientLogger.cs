@@ -95,14 +95,14 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.workinghours
             if (!string.IsNullOrEmpty(directory))
             {
                 DirectoryInfo dirInfo = new DirectoryInfo(directory);
-                // Searches subfolders too, so logs in nested folders are also candidates for
-                // deletion.
+                // Searches subfolders too, so the logger's own logs in nested folders are also
+                // candidates for deletion.
                 FileInfo[] fileInfos = dirInfo.GetFiles("*.log", SearchOption.AllDirectories);
                 foreach (FileInfo fileInfo in fileInfos)
                 {
                     string fileName = fileInfo.FullName;
-                    // 10日より前のログファイルの場合
-                    if (!IsEffectiveDayLogFile(fileName, 10))
+                    // 10日より前のログファイルの場合（ロガーの命名に合うファイルのみ）
+                    if (IsLogFileName(fileName) && !IsEffectiveDayLogFile(fileName, 10))
                     {
                         // ファイルの削除を試みる
                         if (File.Exists(fileName))

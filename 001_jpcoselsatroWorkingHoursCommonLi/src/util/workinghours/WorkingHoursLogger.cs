@@ -8,7 +8,7 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.workinghours
     /// </summary>
     public class WorkingHoursLogger : WorkingBaseLogger
     {
-        protected static WorkingHoursLogger instance;
+        protected static volatile WorkingHoursLogger instance;
 
         /// <summary>
         /// プライベートコンストラクタ
@@ -36,10 +36,9 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.workinghours
                     {
                         if (instance == null)
                         {
-                            // instance is assigned before its logger is set, so another thread
-                            // that passes the outer check at that moment can get an instance whose
-                            // logger is still null.
-                            instance = new WorkingHoursLogger();
+                            // instance is assigned only after its logger is set, so another thread
+                            // that passes the outer check never gets an instance without a logger.
+                            WorkingHoursLogger created = new WorkingHoursLogger();
 
                             // テスト状態を取得
                             string testState = ConfigurationManager.AppSettings.Get("testState");
@@ -76,7 +75,8 @@ namespace jp.co.selsatro.WorkingHours.CommonLib.util.workinghours
 
                             // Log4NetLogger is built only once per process, so a later change to
                             // the configuration does not take effect until the process restarts.
-                            instance.logger = new Log4NetLogger(logConfFile);
+                            created.logger = new Log4NetLogger(logConfFile);
+                            instance = created;
                         }
                     }
                 }
