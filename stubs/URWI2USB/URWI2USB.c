@@ -56,10 +56,10 @@ int URWI2_GetRcvLength(int handle)
     return received_length;
 }
 
-/* The last response as hex text; the caller's marshaler frees it. */
+/* The last response as hex text, in the library's own buffer. */
 char *URWI2_GetRcvbuff(int handle)
 {
-    char *text = malloc(received_length * 2 + 1);
+    static char text[sizeof received * 2 + 1];
     int i;
     (void)handle;
     for (i = 0; i < received_length; i++) {

@@ -32,10 +32,11 @@ namespace FenteZa.RALSABEX
             byte[] resp);
 
         /// <summary>
-        /// A string return makes the marshaler take the native text as an ANSI string.
+        /// The library keeps the receive buffer, so the pointer is read as an ANSI string and
+        /// never freed here.
         /// </summary>
         [DllImport("URWI2USB.dll")]
-        public static extern string URWI2_GetRcvbuff(
+        public static extern System.IntPtr URWI2_GetRcvbuff(
             StructureHandle handle);
 
         [DllImport("URWI2USB.dll")]
@@ -73,7 +74,7 @@ namespace FenteZa.RALSABEX
 
         public string GetRcvbuff(StructureHandle handle)
         {
-            return URWI2_GetRcvbuff(handle);
+            return Marshal.PtrToStringAnsi(URWI2_GetRcvbuff(handle));
         }
 
         public int GetRcvLength(StructureHandle handle)
