@@ -134,6 +134,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
             {
                 filename = openFileDialog.FileName;
             }
+            openFileDialog.Dispose();
 
             return filename;
         }
@@ -163,6 +164,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
             {
                 filename = openFileDialog.FileName;
             }
+            openFileDialog.Dispose();
 
             return filename;
         }
@@ -286,11 +288,10 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
         {
             if (ValidatePreview(imagePath, soundPath))
             {
-                PreviewImage(imagePath);
-
-                // ShowDialog in PreviewImage blocks until the preview window is closed, so this
-                // call is reached only after that.
+                // The sound starts first and plays on while PreviewImage's ShowDialog shows the
+                // image.
                 PlaySound(soundPath);
+                PreviewImage(imagePath);
             }
         }
         //---------------------------------------------------------
@@ -532,7 +533,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
 
                     //アラート表示
                     MessageBoxHandler handler = new MessageBoxHandler(this);
-                    handler.MessageType = EnumMessageType.OK;
+                    handler.MessageType = EnumMessageType.ERROR;
                     handler.Message = "設定ファイルに問題があるため、処理を中断しました。";
                     handler.Show();
                 }

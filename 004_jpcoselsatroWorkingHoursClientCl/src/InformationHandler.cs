@@ -185,7 +185,10 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
                     {
                         InitializePoint();
                     }
-                    g2.DrawString(info, font, new SolidBrush(this.label.ForeColor), new Point(x, y));
+                    using (SolidBrush brush = new SolidBrush(this.label.ForeColor))
+                    {
+                        g2.DrawString(info, font, brush, new Point(x, y));
+                    }
                     // ラベルに描画する
                     g1.DrawImage(bmp, 0, 0);
                 }

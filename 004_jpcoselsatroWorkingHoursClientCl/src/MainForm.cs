@@ -164,9 +164,10 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
                 ExceptionLogInfoDto log = new ExceptionLogInfoDto(e);
                 log.ExtraMessage = ERR_APP_DIRECTORY;
                 logger.WriteExceptionInfo(CLASS_NAME, EnumMethodType.EventType, methodName, null, log);
-                // Unlike ClientStart, this leaves ProgFlg as it is, so the loop decides again from
-                // its current value.
+                // As in ClientStart, a failure of the admin screen sets the flag to end the loop,
+                // so the admin screen is not reopened.
                 MessageBox.Show(MainForm.ERR_APP_DIRECTORY);
+                Helper.ProgFlg = 1;
             }
             if (form != null)
             {

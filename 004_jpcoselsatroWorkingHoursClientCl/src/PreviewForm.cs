@@ -54,9 +54,9 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
 
         public void ShowImage()
         {
-            // The picture box is made the size of the whole form. Its StretchImage mode then
-            // scales the image to fill it.
-            this.pictureBox1.Size = this.Size;
+            // The picture box is made the size of the form's client area. Its StretchImage mode
+            // then scales the image to fill it.
+            this.pictureBox1.Size = this.ClientSize;
             // The result of Helper.ShowImage is kept for IsShowable.
             this.result = Helper.ShowImage(this.imagePath, this.pictureBox1);
         }

@@ -264,14 +264,14 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
             try
             {
                 // Button state changes only after a valid IC read. The create tab has no rule
-                // here, so only button2_Regist is recomputed.
+                // here, so only button2_Regist is recomputed, and only once a user is found.
                 if (this.m_cardReader.IsValidIcId())
                 {
                     if (!create)
                     {
                         if (this.updateValidator != null && this.updateObserver != null)
                         {
-                            this.button2_Regist.Enabled = !this.updateValidator.HasError() && this.updateObserver.IsValueChanged();
+                            this.button2_Regist.Enabled = this.userMst != null && !this.updateValidator.HasError() && this.updateObserver.IsValueChanged();
                         }
                     }
                 }
@@ -2711,9 +2711,9 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
         {
             int year;
 
-            // Runs only for a numeric year. Empty or non-numeric text leaves the day list as it
-            // is.
-            if (!string.IsNullOrEmpty(this.textBox_Year.Text) && int.TryParse(this.textBox_Year.Text, out year))
+            // Runs only for a positive numeric year. Empty, zero or non-numeric text leaves the day
+            // list as it is.
+            if (!string.IsNullOrEmpty(this.textBox_Year.Text) && int.TryParse(this.textBox_Year.Text, out year) && year > 0)
             {
                 DataTable dt = new DataTable();
 

@@ -104,7 +104,6 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientApp
             WriteFuncEntry(EnumMethodType.MFORM, methodName);
             try
             {
-                WriteFuncFinish(EnumMethodType.MFORM, methodName);
                 //コントロールオブザーバに監視対象となるコントロールを追加
                 observer = new ControlObserver();
                 observer.Add(textboxTerminalName);

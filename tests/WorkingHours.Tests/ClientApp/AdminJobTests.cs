@@ -173,15 +173,23 @@ namespace WorkingHours.Tests.ClientApp
             string name = Stage.NewPerson(oldCard);
             string newCard = Stage.NewCardId();
             string found = null;
+            bool enabledWithoutUser = true;
             AdminForm admin = Ui.Show(new AdminForm());
-            using (var dialogs = new Dialogs())
+            Dialogs dialogs = null;
+            try
             {
                 Ui.WhenShown<RegistICForm>(form =>
                 {
                     Ui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
                     Ui.Get<CheckBox>(form, "checkBox1").CheckState = CheckState.Checked;
+                    // The login fields typed while an unknown card is read do not enable the update.
+                    Stage.Touch(Stage.NewCardId());
+                    Ui.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible), "the unknown card message");
                     Ui.SetText(form, "textBox_LoginName2", name.Substring("Person ".Length));
                     Ui.SetText(form, "textBox_LoginPassword2", "pw");
+                    dialogs = new Dialogs();
+                    Ui.WaitFor(() => dialogs.Messages.Count == 1, "the message to be answered");
+                    enabledWithoutUser = Ui.Get<Button>(form, "button2_Regist").Enabled;
                     Ui.Click(form, "button_Search2");
                     found = Ui.Get<Label>(form, "label_userName").Text;
                     Stage.Touch(newCard);
@@ -189,8 +197,13 @@ namespace WorkingHours.Tests.ClientApp
                     Ui.Click(form, "button2_Regist");
                 });
                 Ui.Click(admin, "registICButton");
+                Assert.False(enabledWithoutUser);
                 Assert.Equal(name, found);
-                Assert.Equal("登録IC情報の更新が完了しました。", dialogs.Last);
+                Assert.Equal(new[] { "かざしたカードに対応する情報は登録されていません。", "登録IC情報の更新が完了しました。" }, dialogs.Messages);
+            }
+            finally
+            {
+                dialogs?.Dispose();
             }
             Assert.Equal(name, Stage.Service.SearchPersonFromIcId(Stage.InstallKey, newCard, "1").UserName);
             Assert.Null(Stage.Service.SearchPersonFromIcId(Stage.InstallKey, oldCard, "1"));
@@ -287,6 +300,8 @@ namespace WorkingHours.Tests.ClientApp
             string logDir = Path.Combine(Config.RootDir, "Log");
             File.WriteAllText(Path.Combine(logDir, "AdminMessage_" + DateTime.Now.ToString("yyyyMMdd") + ".log"), "admin");
             File.WriteAllText(Path.Combine(logDir, "AdminError_" + DateTime.Now.AddDays(-8).ToString("yyyyMMdd") + ".log"), "old");
+            string otherLog = Path.Combine(logDir, "notes.log");
+            File.WriteAllText(otherLog, "not the logger's");
             LogManager.GetLogger("test").Error("a tablet error");
             try
             {
@@ -313,6 +328,7 @@ namespace WorkingHours.Tests.ClientApp
             {
                 Assert.Equal(new[] { "error_", "messages_" }, zip.EntryFileNames.Select(n => n.Substring(0, n.IndexOf('_') + 1)).OrderBy(n => n));
             }
+            Assert.True(File.Exists(otherLog));
             File.Delete(adminZip);
             File.Delete(tabletZip);
         }

@@ -54,6 +54,24 @@ namespace WorkingHours.Tests.ClientApp
             MethodInfo main = typeof(MainForm).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             Assert.Equal(ASK_FOR_KEY, StartAndExit(() => main.Invoke(null, null)));
             Assert.Equal(1, Helper.ProgFlg);
+
+            // An admin screen that fails to show ends the program after one message; a second
+            // message would mean the screen is reopened.
+            Stage.Registered();
+            Helper.SetCustomServerUrl("http://127.0.0.1:99999/");
+            var messages = new System.Collections.Generic.List<string>();
+            Ui.OnOwnThread(() =>
+            {
+                using (var dialogs = new Dialogs())
+                using (var guard = new Timer { Interval = 100 })
+                {
+                    guard.Tick += (s, e) => { if (dialogs.Messages.Count > 1) Helper.ProgFlg = 1; };
+                    guard.Start();
+                    main.Invoke(null, null);
+                    messages.AddRange(dialogs.Messages);
+                }
+            });
+            Assert.Equal(new[] { "設定用のディレクトリまたはファイルに問題があるため、処理を続行することができませんでした。" }, messages);
         }
 
         [Fact]
