@@ -63,7 +63,7 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
         /// time.
         /// </summary>
         private static bool m_IsProcess = false;
-        private static object objLock = new object();
+        private static readonly object objLock = new object();
         public static bool IsProcess
         {
             get
@@ -72,7 +72,6 @@ namespace jp.co.selsatro.WorkingHours.Client.ClientLib
             }
             set
             {
-                if (objLock == null) objLock = new object();
                 lock (objLock)
                 {
                     m_IsProcess = value;
